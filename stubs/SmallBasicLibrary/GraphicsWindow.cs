@@ -23,12 +23,12 @@ namespace Microsoft.SmallBasic.Library
 
         public static Primitive Width
         {
-            set { OnWindow(form => form.ClientSize = new Size(int.Parse(value.ToString()), form.ClientSize.Height)); }
+            set { OnWindow(form => form.ClientSize = new Size((int)value.Number, form.ClientSize.Height)); }
         }
 
         public static Primitive Height
         {
-            set { OnWindow(form => form.ClientSize = new Size(form.ClientSize.Width, int.Parse(value.ToString()))); }
+            set { OnWindow(form => form.ClientSize = new Size(form.ClientSize.Width, (int)value.Number)); }
         }
 
         public static Primitive Title
@@ -62,7 +62,7 @@ namespace Microsoft.SmallBasic.Library
         public static void FillRectangle(Primitive x, Primitive y, Primitive width, Primitive height) =>
             Draw(graphics => graphics.FillRectangle(DarkBrush, Coordinate(x), Coordinate(y), Coordinate(width), Coordinate(height)));
 
-        private static float Coordinate(Primitive value) => float.Parse(value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
+        private static float Coordinate(Primitive value) => (float)value.Number;
 
         private static void Draw(Action<Graphics> drawing) => OnWindow(form =>
         {

@@ -30,7 +30,7 @@ namespace Microsoft.SmallBasic.Library
             return decimal.TryParse(_text, NumberStyle, CultureInfo.InvariantCulture, out number);
         }
 
-        private decimal Number
+        internal decimal Number
         {
             get
             {

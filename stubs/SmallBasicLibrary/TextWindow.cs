@@ -1,7 +1,6 @@
 // Stands in for Small Basic's runtime library, which no registry serves: the text window is the
 // console. When standard input is not a terminal, keys are read from it as characters.
 using System;
-using System.Globalization;
 
 namespace Microsoft.SmallBasic.Library
 {
@@ -48,9 +47,7 @@ namespace Microsoft.SmallBasic.Library
                 }
             }
             Console.WriteLine();
-            decimal number;
-            decimal.TryParse(typed, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out number);
-            return Primitive.FromNumber(number);
+            return Primitive.FromNumber(((Primitive)typed).Number);
         }
 
         public static void Pause()
