@@ -101,6 +101,7 @@ namespace Microsoft.SmallBasic.Library
                 MouseDown?.Invoke();
             };
             form.FormClosed += (sender, e) => Program.End();
+            // Makes the form's handle now, on this thread, so that Invoke can reach it at once.
             IntPtr handle = form.Handle;
             return form;
         }

@@ -12,7 +12,7 @@ namespace Microsoft.SmallBasic.Library
 
         private Primitive(string text)
         {
-            _text = text ?? "";
+            _text = text;
         }
 
         private Primitive(decimal number)
