@@ -364,9 +364,10 @@ internal sealed class _SmallBasicProgram
     {
         x = Microsoft.SmallBasic.Library.GraphicsWindow.MouseX;
         y = Microsoft.SmallBasic.Library.GraphicsWindow.MouseY;
-        // The bounds are strict, so a click hides the window only when x is 60 to 440 and y is 110
-        // to 490. Hide leaves the handler attached, so later clicks still run this check.
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And((x > ((Microsoft.SmallBasic.Library.Primitive)(59))), (x < ((Microsoft.SmallBasic.Library.Primitive)(441)))), (y > ((Microsoft.SmallBasic.Library.Primitive)(109)))), (y < ((Microsoft.SmallBasic.Library.Primitive)(491)))))) {
+        // The bounds are strict, so a click hides the window only when x is 250 to 440 and y is
+        // 300 to 350, on the filled rectangle. Hide leaves the handler attached, so later clicks
+        // still run this check.
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Primitive.op_And((x > ((Microsoft.SmallBasic.Library.Primitive)(249))), (x < ((Microsoft.SmallBasic.Library.Primitive)(441)))), (y > ((Microsoft.SmallBasic.Library.Primitive)(299)))), (y < ((Microsoft.SmallBasic.Library.Primitive)(351)))))) {
             Microsoft.SmallBasic.Library.GraphicsWindow.Hide();
         }
     }
