@@ -329,8 +329,9 @@ internal sealed class _SmallBasicProgram
         // resizing off.
         Microsoft.SmallBasic.Library.GraphicsWindow.CanResize = ((Microsoft.SmallBasic.Library.Primitive)("False"));
         Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(((Microsoft.SmallBasic.Library.Primitive)(340)), ((Microsoft.SmallBasic.Library.Primitive)(350)), ((Microsoft.SmallBasic.Library.Primitive)("Exit")));
-        // A new handler is added each time window runs, so opening the window twice makes every
-        // click run clickeddown twice.
+        // The handler is taken off before it is added, so opening the window again still leaves
+        // one handler and every click runs clickeddown once.
+        Microsoft.SmallBasic.Library.GraphicsWindow.MouseDown -= new Microsoft.SmallBasic.Library.SmallBasicCallback(clickeddown);
         Microsoft.SmallBasic.Library.GraphicsWindow.MouseDown += new Microsoft.SmallBasic.Library.SmallBasicCallback(clickeddown);
     }
     
